@@ -53,12 +53,11 @@ void OnTriggerEnter(Collider col)
         }
 
         // The player's collider is expected three levels below the BikeEnableDisable object.
-        if (BikeIndex < col.transform.parent.parent.parent.GetComponent<BikeEnableDisable>().Bikes.Length)
+        if (BikeIndex < col.transform.parent.parent.parent.GetComponent<BikeEnableDisable>().Bikes.Length - 1)
         {
             col.transform.parent.parent.parent.GetComponent<BikeEnableDisable>().Bikes[BikeIndex].gameObject.SetActive(false);
 
-            // The pre-increment reads Bikes[BikeIndex + 1], so the guard above must leave room for
-            // one more entry.
+            // The pre-increment reads Bikes[BikeIndex + 1]; the last bike goes to the else branch.
             col.transform.parent.parent.parent.GetComponent<BikeEnableDisable>().Bikes[++BikeIndex].gameObject.SetActive(true);
             col.transform.parent.parent.parent.GetComponent<BikeEnableDisable>().DummyBikes[BikeIndex].gameObject.SetActive(false);
             BikeEnableDisable.Index = BikeIndex;
