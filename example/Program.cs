@@ -19,6 +19,16 @@ public static class Scenes
 		return g;
 	}
 
+	/// <summary>A press as a player makes it: the mouse over a point, the button down for a frame, then up for a frame.</summary>
+	public static void Click(float x, float y)
+	{
+		Input.mousePosition = new Vector3(x, y, 0);
+		Input.mouseButton = true;
+		Frames.Play(0.1f);
+		Input.mouseButton = false;
+		Frames.Play(0.1f);
+	}
+
 	/// <summary>Fifteen tiles of 80 pixels in rows of five, the first at (0, 0).</summary>
 	public static StagesEnables BuildMenu()
 	{
@@ -98,13 +108,9 @@ public static class Program
 	public static void Main()
 	{
 		Application.LoadLevel("menu");
-		StagesEnables stages = Scenes.BuildMenu();
+		Scenes.BuildMenu();
 		Frames.Play(Step);
-		// A press on the first tile: the mouse over it, the button down for a frame, then up.
-		Input.mousePosition = new Vector3(40, 40, 0);
-		Input.mouseButton = true;
-		Frames.Play(Step);
-		Input.mouseButton = false;
+		Scenes.Click(40, 40);
 		while (Application.loadedLevelName != "level")
 		{
 			Frames.Play(Step);

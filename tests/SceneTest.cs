@@ -1,6 +1,7 @@
 using System.IO;
 using UnityEngine;
 using Xunit;
+using static Scenes;
 
 // The scripts share static state and PlayerPrefs, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -19,11 +20,6 @@ public abstract class SceneTest
 		System.Console.SetOut(Console);
 	}
 
-	protected static GameObject Make(string name, Transform parent = null, bool active = true)
-	{
-		return Scenes.Make(name, parent, active);
-	}
-
 	protected static T Add<T>(string name, Transform parent = null) where T : Component, new()
 	{
 		return Make(name, parent).AddComponent<T>();
@@ -34,16 +30,6 @@ public abstract class SceneTest
 		GUITexture button = Add<GUITexture>(name);
 		button.pixelInset = new Rect(x, 0, 50, 50);
 		return button;
-	}
-
-	/// <summary>The mouse over a point, the button down for a frame, then up for a frame.</summary>
-	protected static void Click(float x, float y)
-	{
-		Input.mousePosition = new Vector3(x, y, 0);
-		Input.mouseButton = true;
-		Frames.Play(0.1f);
-		Input.mouseButton = false;
-		Frames.Play(0.1f);
 	}
 
 	protected static void AssertNear(Vector3 expected, Vector3 actual)
