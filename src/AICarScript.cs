@@ -62,7 +62,7 @@ public class AICarScript : MonoBehaviour
     void Awake()
     {
         currentMaxSteer = maxSteer;
-        Vector3 centerOfMass = this.centerOfMass;
+        GetComponent<Rigidbody>().centerOfMass = centerOfMass;
     }
 
 	void Start () {	
@@ -208,7 +208,7 @@ public class AICarScript : MonoBehaviour
 					
 					Debug.DrawLine(sensorStartPos, hit.point, Color.red);
 				}
-			}else
+			}else if(inSector == false)
 			{
 				wheelRL.brakeTorque = 0;
 				wheelRR.brakeTorque = 0;	
@@ -360,7 +360,7 @@ public class AICarScript : MonoBehaviour
 
     /// <summary>
     /// Runs its own timer next to the reverse one; a car that stays slow for respawnWait seconds
-    /// jumps to a waypoint and takes its rotation.
+    /// jumps to the waypoint before its target and takes its rotation.
     /// </summary>
     void Respawn()
     {
@@ -379,12 +379,16 @@ public class AICarScript : MonoBehaviour
                 }
                 else
                 {
-                    transform.position = path[currentPathObj].position;
-                    Vector3 EulerR = path[currentPathObj].eulerAngles;
+                    transform.position = path[currentPathObj - 1].position;
+                    Vector3 EulerR = path[currentPathObj - 1].eulerAngles;
                     transform.eulerAngles = EulerR;
                 }
                 this.respawnCounter = 0;
             }
+        }
+        else
+        {
+            this.respawnCounter = 0;
         }
     }
 

@@ -135,8 +135,9 @@ public class TimerClass : MonoBehaviour {
 	}
 
 	 void decreaseTimeRemaining () {
-		// The countdown never stops, so time goes below zero after the timeout.
-		time--;
+		// The countdown stops at zero, where Update ends the stage.
+		if (time > 0)
+			time--;
 		minutes = Mathf.FloorToInt(time / 60F);
 		seconds = Mathf.FloorToInt(time - minutes * 60);
 		now = string.Format("{0:0}:{1:00}", minutes, seconds);

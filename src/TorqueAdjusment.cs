@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
 /// Lowers the top torque of AI cars inside this trigger and restores the saved value when they
@@ -7,23 +8,25 @@ using UnityEngine;
 public class TorqueAdjusment : MonoBehaviour {
 
 	public float Torque;
-	float DefaultTorque;
+	Dictionary<AICarScript, float> DefaultTorque = new Dictionary<AICarScript, float>();
 
 	void OnTriggerEnter(Collider col)
 	{
 		if(col.gameObject.tag=="AI" && col.transform.GetComponent<AICarScript>()!= null)
 		{
-			// Saved on entry so OnTriggerExit can put back the car's own torque.
-			DefaultTorque=col.transform.GetComponent<AICarScript>().maxTorque;
+			// Saved on a car's first entry so OnTriggerExit can put back its own torque.
+			if(!DefaultTorque.ContainsKey(col.transform.GetComponent<AICarScript>()))
+				DefaultTorque[col.transform.GetComponent<AICarScript>()]=col.transform.GetComponent<AICarScript>().maxTorque;
 			col.transform.GetComponent<AICarScript>().maxTorque=Torque;
 		}
 	}
 
 	void OnTriggerExit(Collider col)
 	{
-		if(col.gameObject.tag=="AI" && col.transform.GetComponent<AICarScript>()!= null)
+		if(col.gameObject.tag=="AI" && col.transform.GetComponent<AICarScript>()!= null && DefaultTorque.ContainsKey(col.transform.GetComponent<AICarScript>()))
 		{
-			col.transform.GetComponent<AICarScript>().maxTorque=DefaultTorque;
+			col.transform.GetComponent<AICarScript>().maxTorque=DefaultTorque[col.transform.GetComponent<AICarScript>()];
+			DefaultTorque.Remove(col.transform.GetComponent<AICarScript>());
 				
 		}
 	}

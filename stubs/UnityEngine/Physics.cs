@@ -22,7 +22,7 @@ namespace UnityEngine
 
 	public class Rigidbody : Component
 	{
-		public Vector3 velocity;
+		public Vector3 velocity, centerOfMass;
 		public bool isKinematic, useGravity = true;
 	}
 
