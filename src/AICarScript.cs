@@ -350,11 +350,11 @@ public class AICarScript : MonoBehaviour
 		}
 	}
 
-    void avoidSteer(float senstivity)
+    void avoidSteer(float sensitivity)
     {
 
-        wheelFL.steerAngle =  avoidSpeed * senstivity;
-        wheelFR.steerAngle = avoidSpeed * senstivity;
+        wheelFL.steerAngle =  avoidSpeed * sensitivity;
+        wheelFR.steerAngle = avoidSpeed * sensitivity;
 
     }
 

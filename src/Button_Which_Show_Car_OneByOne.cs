@@ -108,7 +108,7 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour {
 			}
         }
 	}
-	void ChaneOpacity(GUITexture Obj)
+	void ChangeOpacity(GUITexture Obj)
 	{
 		Color TempColour = Obj.GetComponent<GUITexture>().color;
 		TempColour.a = 0.2f;

@@ -39,8 +39,8 @@ public class PathScript1 : MonoBehaviour
 			
 			if(i > 0)
 			{
-				Vector3 pervPos = path[i-1].position;
-				Gizmos.DrawLine(pervPos, pos);
+				Vector3 prevPos = path[i-1].position;
+				Gizmos.DrawLine(prevPos, pos);
 				Gizmos.DrawWireSphere(pos, 0.3f);
 			}
 		}

@@ -72,7 +72,7 @@ public class StagesEnables : MonoBehaviour {
 									// Invoke with zero delay loads on a later frame, after the
 									// opacity change below has run.
 									Invoke("LoadLevel",0.0f);
-									ChaneOpacity(StagesObjects[0]);
+									ChangeOpacity(StagesObjects[0]);
 							}
 
 					
@@ -86,7 +86,7 @@ public class StagesEnables : MonoBehaviour {
 				{
 								PlayerPrefs.SetInt("LevelSelected",2);
 					Invoke("LoadLevel",0.0f);
-					ChaneOpacity(StagesObjects[1]);
+					ChangeOpacity(StagesObjects[1]);
 				}
 		}
 
@@ -96,7 +96,7 @@ public class StagesEnables : MonoBehaviour {
 			{
 				PlayerPrefs.SetInt("LevelSelected",3);
 			Invoke("LoadLevel",0.0f);
-			ChaneOpacity(StagesObjects[2]);
+			ChangeOpacity(StagesObjects[2]);
 				}
 		}
 
@@ -106,7 +106,7 @@ public class StagesEnables : MonoBehaviour {
 			{
 				PlayerPrefs.SetInt("LevelSelected",4);
 			Invoke("LoadLevel",0.0f);
-			ChaneOpacity(StagesObjects[3]);
+			ChangeOpacity(StagesObjects[3]);
 				}
 		}
 
@@ -116,7 +116,7 @@ public class StagesEnables : MonoBehaviour {
 			{
 				PlayerPrefs.SetInt("LevelSelected",5);
 			Invoke("LoadLevel",0.0f);
-			ChaneOpacity(StagesObjects[4]);
+			ChangeOpacity(StagesObjects[4]);
 				}
 		}
 
@@ -126,7 +126,7 @@ public class StagesEnables : MonoBehaviour {
 			{
 				PlayerPrefs.SetInt("LevelSelected",6);
 			Invoke("LoadLevel",0.0f);
-			ChaneOpacity(StagesObjects[5]);
+			ChangeOpacity(StagesObjects[5]);
 				}
 		}
         if (Input.GetMouseButton(0) && StagesObjects[6].GetComponent<GUITexture>().HitTest(Input.mousePosition))
@@ -135,7 +135,7 @@ public class StagesEnables : MonoBehaviour {
             {
                 PlayerPrefs.SetInt("LevelSelected", 7);
                 Invoke("LoadLevel", 0.0f);
-                ChaneOpacity(StagesObjects[6]);
+                ChangeOpacity(StagesObjects[6]);
             }
         }
 
@@ -145,7 +145,7 @@ public class StagesEnables : MonoBehaviour {
             {
                 PlayerPrefs.SetInt("LevelSelected", 8);
                 Invoke("LoadLevel", 0.0f);
-                ChaneOpacity(StagesObjects[7]);
+                ChangeOpacity(StagesObjects[7]);
             }
         }
         if (Input.GetMouseButton(0) && StagesObjects[8].GetComponent<GUITexture>().HitTest(Input.mousePosition))
@@ -154,7 +154,7 @@ public class StagesEnables : MonoBehaviour {
             {
                 PlayerPrefs.SetInt("LevelSelected", 9);
                 Invoke("LoadLevel", 0.0f);
-                ChaneOpacity(StagesObjects[8]);
+                ChangeOpacity(StagesObjects[8]);
             }
         }
         if (Input.GetMouseButton(0) && StagesObjects[9].GetComponent<GUITexture>().HitTest(Input.mousePosition))
@@ -163,7 +163,7 @@ public class StagesEnables : MonoBehaviour {
             {
                 PlayerPrefs.SetInt("LevelSelected", 10);
                 Invoke("LoadLevel", 0.0f);
-                ChaneOpacity(StagesObjects[9]);
+                ChangeOpacity(StagesObjects[9]);
             }
         }
 
@@ -173,7 +173,7 @@ public class StagesEnables : MonoBehaviour {
             {
                 PlayerPrefs.SetInt("LevelSelected", 11);
                 Invoke("LoadLevel", 0.0f);
-                ChaneOpacity(StagesObjects[10]);
+                ChangeOpacity(StagesObjects[10]);
             }
         }
 
@@ -183,7 +183,7 @@ public class StagesEnables : MonoBehaviour {
             {
                 PlayerPrefs.SetInt("LevelSelected", 12);
                 Invoke("LoadLevel", 0.0f);
-                ChaneOpacity(StagesObjects[11]);
+                ChangeOpacity(StagesObjects[11]);
             }
         }
 
@@ -193,7 +193,7 @@ public class StagesEnables : MonoBehaviour {
             {
                 PlayerPrefs.SetInt("LevelSelected", 13);
                 Invoke("LoadLevel", 0.0f);
-                ChaneOpacity(StagesObjects[12]);
+                ChangeOpacity(StagesObjects[12]);
             }
         }
 
@@ -203,7 +203,7 @@ public class StagesEnables : MonoBehaviour {
             { 
                 PlayerPrefs.SetInt("LevelSelected", 14);
                 Invoke("LoadLevel", 0.0f);
-                ChaneOpacity(StagesObjects[13]);
+                ChangeOpacity(StagesObjects[13]);
             }
         }
 
@@ -213,7 +213,7 @@ public class StagesEnables : MonoBehaviour {
             {
                 PlayerPrefs.SetInt("LevelSelected", 15);
                 Invoke("LoadLevel", 0.0f);
-                ChaneOpacity(StagesObjects[14]);
+                ChangeOpacity(StagesObjects[14]);
             }
         }
     }
@@ -230,7 +230,7 @@ public class StagesEnables : MonoBehaviour {
 	/// <summary>
 	/// Dims the pressed tile to 40 percent alpha as click feedback.
 	/// </summary>
-	void ChaneOpacity(Transform Obj)
+	void ChangeOpacity(Transform Obj)
 	{
 		Color Col;
 		Col = Obj.GetComponent<GUITexture>().GetComponent<GUITexture>().color;

@@ -9,13 +9,13 @@ public class TruckCollision : MonoBehaviour {
 		{
 			// Stops player control at once, then shows the game-over screen two seconds later.
 			transform.parent.parent.GetComponent<RCCCarControllerV2>().enabled=false;
-			// "func" must match the method name below, because Invoke looks it up by string.
-			Invoke ("func",2);
+			// "ShowGameOver" must match the method name below, because Invoke looks it up by string.
+			Invoke ("ShowGameOver",2);
 		}
 		
 	}
 
-	void func()
+	void ShowGameOver()
 	{
 		RCCCarControllerV2.GameOver.SetActive(true);
 		

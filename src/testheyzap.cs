@@ -14,7 +14,7 @@ public class testheyzap : MonoBehaviour {
 		// Start Heyzap
 		HeyzapAds.Start("Heyzap-Pub-ID", HeyzapAds.FLAG_NO_OPTIONS);
 
-		//for AdBudies
+		//for AdBuddiz
 		AdBuddizBinding.SetAndroidPublisherKey ("AddBuddies-Pub-ID");
 		AdBuddizBinding.CacheAds();
 
