@@ -374,14 +374,12 @@ public class AICarScript : MonoBehaviour
                 if(currentPathObj == 0)
                 {
                     transform.position = path[path.Count - 1].position;
-                    Vector3 EulerR = path[path.Count - 1].eulerAngles;
-                    transform.eulerAngles = EulerR;
+                    transform.eulerAngles = path[path.Count - 1].eulerAngles;
                 }
                 else
                 {
                     transform.position = path[currentPathObj - 1].position;
-                    Vector3 EulerR = path[currentPathObj - 1].eulerAngles;
-                    transform.eulerAngles = EulerR;
+                    transform.eulerAngles = path[currentPathObj - 1].eulerAngles;
                 }
                 this.respawnCounter = 0;
             }

@@ -21,23 +21,23 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour {
         if(CounterForCar == 0)
         {
             CarSelectedIndex = 0;
-            Car1.gameObject.transform.gameObject.SetActive(true);
-            Car2.gameObject.transform.gameObject.SetActive(false);
-            Car3.gameObject.transform.gameObject.SetActive(false);
+            Car1.SetActive(true);
+            Car2.SetActive(false);
+            Car3.SetActive(false);
         }
         else if(CounterForCar == 1)
         {
             CarSelectedIndex = 1;
-            Car2.gameObject.transform.gameObject.SetActive(true);
-            Car1.gameObject.transform.gameObject.SetActive(false);
-            Car3.gameObject.transform.gameObject.SetActive(false);
+            Car2.SetActive(true);
+            Car1.SetActive(false);
+            Car3.SetActive(false);
         }
         else if (CounterForCar == 2)
         {
             CarSelectedIndex = 2;
-            Car3.gameObject.transform.gameObject.SetActive(true);
-            Car2.gameObject.transform.gameObject.SetActive(false);
-            Car1.gameObject.transform.gameObject.SetActive(false);
+            Car3.SetActive(true);
+            Car2.SetActive(false);
+            Car1.SetActive(false);
         }
     }
 	
@@ -85,33 +85,33 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour {
                 {
                     LockText.gameObject.SetActive(false);
                     CarSelectedIndex = 0;
-                    Car1.gameObject.transform.gameObject.SetActive(true);
-                    Car2.gameObject.transform.gameObject.SetActive(false);
-                    Car3.gameObject.transform.gameObject.SetActive(false);
+                    Car1.SetActive(true);
+                    Car2.SetActive(false);
+                    Car3.SetActive(false);
                 }
                 else if(CounterForCar == 1)
                 {
                     LockText.gameObject.SetActive(false);
                     CarSelectedIndex = 1;
-                    Car2.gameObject.transform.gameObject.SetActive(true);
-                    Car1.gameObject.transform.gameObject.SetActive(false);
-                    Car3.gameObject.transform.gameObject.SetActive(false);
+                    Car2.SetActive(true);
+                    Car1.SetActive(false);
+                    Car3.SetActive(false);
                 }
                 else if(CounterForCar == 2)
                 {
                     LockText.gameObject.SetActive(false);
                     CarSelectedIndex = 2;
-                    Car3.gameObject.transform.gameObject.SetActive(true);
-                    Car2.gameObject.transform.gameObject.SetActive(false);
-                    Car1.gameObject.transform.gameObject.SetActive(false);
+                    Car3.SetActive(true);
+                    Car2.SetActive(false);
+                    Car1.SetActive(false);
                 }
 			}
         }
 	}
 	void ChangeOpacity(GUITexture Obj)
 	{
-		Color TempColour = Obj.GetComponent<GUITexture>().color;
+		Color TempColour = Obj.color;
 		TempColour.a = 0.2f;
-		Obj.GetComponent<GUITexture>().color = TempColour;
+		Obj.color = TempColour;
 	}
 }

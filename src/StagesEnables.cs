@@ -233,9 +233,9 @@ public class StagesEnables : MonoBehaviour {
 	void ChangeOpacity(Transform Obj)
 	{
 		Color Col;
-		Col = Obj.GetComponent<GUITexture>().GetComponent<GUITexture>().color;
+		Col = Obj.GetComponent<GUITexture>().color;
 		Col.a = 0.4f;
-		Obj.GetComponent<GUITexture>().GetComponent<GUITexture>().color = Col;
+		Obj.GetComponent<GUITexture>().color = Col;
 	}
 	
 
